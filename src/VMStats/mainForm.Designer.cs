@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Diagnostics;
 using System.Net.NetworkInformation;
+using VimUtils;
 
 namespace VMStats
 {
@@ -506,7 +507,7 @@ namespace VMStats
             this.collect();
         }
 
-        private void collect() {
+        internal void collect() {
             mainForm.initialCollect = false;
             this.initialCollectTimer.Enabled = true;
             // update configOptions from config file
@@ -563,6 +564,7 @@ namespace VMStats
             try
             {
                 webStatisticDto = null;
+                statusVim = null;
                 inProcess = true;
                 if (config != null)
                 {
@@ -1489,6 +1491,9 @@ namespace VMStats
             this.wastefinderPanel.Name = "wastefinderPanel";
             this.wastefinderPanel.Size = new System.Drawing.Size(814, 83);
             this.wastefinderPanel.TabIndex = 36;
+            this.wastefinderPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.wastefinderPanel_Paint);
+            this.wastefinderPanel.MouseEnter += new System.EventHandler(this.wastefinderPanel_MouseEnter);
+            this.wastefinderPanel.MouseLeave += new System.EventHandler(this.wastefinderPanel_MouseLeave);
             // 
             // wastefinderFixit
             // 
@@ -1578,6 +1583,9 @@ namespace VMStats
             this.rightsizerPanel.Name = "rightsizerPanel";
             this.rightsizerPanel.Size = new System.Drawing.Size(814, 83);
             this.rightsizerPanel.TabIndex = 35;
+            this.rightsizerPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.rightsizerPanel_Paint);
+            this.rightsizerPanel.MouseEnter += new System.EventHandler(this.rightsizerPanel_MouseEnter);
+            this.rightsizerPanel.MouseLeave += new System.EventHandler(this.rightsizerPanel_MouseLeave);
             // 
             // rightsizerDetail
             // 
@@ -1707,6 +1715,7 @@ namespace VMStats
             this.statusTextBox.TabIndex = 34;
             this.statusTextBox.TabStop = false;
             this.statusTextBox.Text = "";
+            this.statusTextBox.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.statusTextBox_LinkClicked);
             // 
             // fixItOp
             // 

@@ -1,3 +1,4 @@
+using System;
 using Vim25Api;
 using System.Security.Cryptography;
 
@@ -11,4 +12,19 @@ namespace VimUtils {
 	public delegate void UpdateSetHandler( object sender, UpdateSetEventArgs eventArgs );
 	public delegate void PropertyFilterUpdateHandler( object sender, PropertyFilterUpdateEventArgs eventArgs );
 	public delegate void ListenerExceptionHandler( object sender, ListenerExceptionEventArgs eventArgs );
+
+	public class ConnectionEventArgs : EventArgs {
+	}
+
+	public class UpdateSetEventArgs : EventArgs {
+		public UpdateSet UpdateSet;
+	}
+
+	public class PropertyFilterUpdateEventArgs : EventArgs {
+		public PropertyFilterUpdate PropertyFilterUpdate;
+	}
+
+	public class ListenerExceptionEventArgs : EventArgs {
+		public Exception Exception;
+	}
 }
