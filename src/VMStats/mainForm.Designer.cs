@@ -415,7 +415,7 @@ namespace VMStats
             }
             // do not process for starting user close directly
             this.Hide();
-            notifyIconMainForm.Visible = true;
+            notifyIconMainForm.Visible = e.Cancel;
             base.OnFormClosing(e);
         }
         private void mainForm_Layout(object sender, LayoutEventArgs e)
