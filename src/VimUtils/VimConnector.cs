@@ -73,7 +73,7 @@ namespace VimUtils {
 		}
 
 		private static List<ObjectContent> poweredOn( ObjectContent[] inventory ) {
-			return ofType( inventory, "VirtualMachine" ).Where( vm => !isTemplate( vm ) && "poweredOn".Equals( value( vm, "runtime.powerState" )?.ToString() ) ).ToList();
+			return ofType( inventory, "VirtualMachine" ).Where( vm => !isTemplate( vm ) && isPoweredOn( vm ) ).ToList();
 		}
 
 		/// <summary>The latest real-time sample of disk.maxTotalLatency (ms) of each VM, by its id.</summary>
@@ -151,7 +151,7 @@ namespace VimUtils {
 				if( allocated > 0 && committed * 100 / allocated < p.MinUtil ) {
 					vs.ExcessiveStorageVms++;
 				}
-				if( !"poweredOn".Equals( value( vm, "runtime.powerState" )?.ToString() ) ) {
+				if( !isPoweredOn( vm ) ) {
 					vs.PoweredOffVms++;
 					continue;
 				}
@@ -206,6 +206,10 @@ namespace VimUtils {
 
 		private static bool isTemplate( ObjectContent vm ) {
 			return true.Equals( value( vm, "config.template" ) );
+		}
+
+		private static bool isPoweredOn( ObjectContent vm ) {
+			return "poweredOn".Equals( value( vm, "runtime.powerState" )?.ToString() );
 		}
 
 		private static object value( ObjectContent o, string path ) {
