@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -49,6 +51,16 @@ namespace VMStats {
 		private static Rectangle borderRectangle( Panel panel ) {
 			Rectangle r = panel.ClientRectangle;
 			return new Rectangle( r.X + BORDER_WIDTH / 2, r.Y + BORDER_WIDTH / 2, r.Width - BORDER_WIDTH, r.Height - BORDER_WIDTH );
+		}
+
+		/// <summary>Opens the address in the browser. Where the platform is Unix it runs xdg-open itself,
+		/// since Mono's shell-execute for an address never reaches xdg-open and throws instead.</summary>
+		public static void openUrl( string url ) {
+			if( Environment.OSVersion.Platform == PlatformID.Unix ) {
+				Process.Start( "xdg-open", url );
+			} else {
+				Process.Start( url );
+			}
 		}
 
 		/// <summary>The OP appliance's statistic, asked with the settings' login.</summary>

@@ -1048,11 +1048,11 @@ namespace VMStats
             }
             if (ticket == null)
             {
-                System.Diagnostics.Process.Start(config.urlAdress);
+                commonClasses.openUrl(config.urlAdress);
             }
             else
             {
-                System.Diagnostics.Process.Start(String.Format("{0}#location={1}&ticket={2}", config.urlAdress, remoteLocation, ticket.guid));
+                commonClasses.openUrl(String.Format("{0}#location={1}&ticket={2}", config.urlAdress, remoteLocation, ticket.guid));
             }
         }
 
@@ -1111,35 +1111,35 @@ namespace VMStats
 
         private void downloadClick(object sender, EventArgs e)
         {
-            Process.Start(FREEDOWNLOAD_URL);
+            commonClasses.openUrl(FREEDOWNLOAD_URL);
         }
 
         private void statusTextBox_LinkClicked(object sender, LinkClickedEventArgs e)
         {
             try {
-                Process.Start(e.LinkText);
+                commonClasses.openUrl(e.LinkText);
             } catch (Exception) {
             }
         }
 
         private void fixItCa_Click(object sender, EventArgs e)
         {
-            Process.Start(PERFORMANCE_PROBLEMS_URL);
+            commonClasses.openUrl(PERFORMANCE_PROBLEMS_URL);
         }
 
         private void fixInCaOp_Click(object sender, EventArgs e)
         {
-            Process.Start(AVAILABLE_CAPACITY_URL);
+            commonClasses.openUrl(AVAILABLE_CAPACITY_URL);
         }
 
         private void fixItOp_Click(object sender, EventArgs e)
         {
-            Process.Start(OVERALLOCATED_RESOURCES_URL);
+            commonClasses.openUrl(OVERALLOCATED_RESOURCES_URL);
         }
 
         private void moreFreeApps_Click(object sender, EventArgs e)
         {
-            Process.Start(FREEAPP_URL);
+            commonClasses.openUrl(FREEAPP_URL);
         }
 
         /// <summary>

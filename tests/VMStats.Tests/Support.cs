@@ -38,6 +38,30 @@ namespace VMStats.Tests {
 			return (T)parent.Controls.Find( name, true )[0];
 		}
 
+		/// <summary>A private field of the owner, such as a component of the status window.</summary>
+		public static T field<T>( object owner, string name ) {
+			return (T)owner.GetType().GetField( name, BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( owner );
+		}
+
+		/// <summary>Raises an event of a control, timer or tray icon through its own On... method, as the framework does.</summary>
+		public static void raise( object target, string onEvent, EventArgs e ) {
+			target.GetType().GetMethod( onEvent, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance ).Invoke( target, new object[] { e } );
+		}
+
+		/// <summary>Waits up to ten seconds for the condition; a throw counts as not yet.</summary>
+		public static bool waitFor( Func<bool> condition ) {
+			for( int i = 0; i < 100; i++ ) {
+				try {
+					if( condition() ) {
+						return true;
+					}
+				} catch( Exception ) {
+				}
+				Thread.Sleep( 100 );
+			}
+			return false;
+		}
+
 		public static int freePort() {
 			TcpListener listener = new TcpListener( IPAddress.Loopback, 0 );
 			listener.Start();
