@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Reflection;
 using System.ServiceModel;
+using System.Threading;
 using VMStats.TrayWebService;
 using Xunit;
 
 namespace VMStats.Tests {
 	public class OpApplianceTests {
-		private static string data( string state ) {
+		internal static string data( string state ) {
 			return "{'login': {'user': 'admin', 'password': 'secret'}, 'state': '" + state + "'," +
 				"'virtualEnvironmentDto': {'hosts': 8, 'powerOnVms': 96, 'totalCPUHz': '153.6 GHz', 'virtualMemoryBytes': '420 GB'}," +
 				"'capacityView': {'performanceProblems': {'vmsWithInsufficientCPU': 3}, 'overAllocatedResources': {'vmsWithExcessiveMemory': 7}," +
@@ -54,6 +58,52 @@ namespace VMStats.Tests {
 			using( StubServer op = new StubServer( "op-appliance/op-appliance.py", data( "collecting" ) ) ) {
 				Exception e = Assert.ThrowsAny<Exception>( () => commonClasses.getStatistic( Support.writeSettings( op.Url, "admin", "secret" ) ) );
 				Assert.Contains( "BadConnectionsExceptionDto", e.Message );
+			}
+		}
+
+		[Fact]
+		public void aCollectionReportsTheCountsOnceADay() {
+			List<string> queries = new List<string>();
+			string counterUrl = "http://127.0.0.1:" + Support.freePort() + "/";
+			HttpListener counter = new HttpListener();
+			counter.Prefixes.Add( counterUrl );
+			counter.Start();
+			new Thread( () => {
+				try {
+					while( true ) {
+						HttpListenerContext request = counter.GetContext();
+						lock( queries ) {
+							queries.Add( request.Request.Url.Query );
+						}
+						request.Response.Close();
+					}
+				} catch( Exception ) {
+				}
+			} ) { IsBackground = true }.Start();
+			string vendorCounter = mainForm.VMS_COUNTER_URL;
+			mainForm.VMS_COUNTER_URL = counterUrl + "cVMStats";
+			try {
+				using( StubServer op = new StubServer( "op-appliance/op-appliance.py", data( "ready" ) ) ) {
+					Support.writeSettings( op.Url, "admin", "secret" );
+					Support.forgetMainForm();
+					mainForm.getMainForm(); // collects at once, as at the program's start
+					string today = DateTime.Now.DayOfYear.ToString();
+					Assert.True( Support.waitFor( () => commonClasses.getConfigOptions( configureTool.getConfigFilePath() ).lastReportDate == today ) );
+					Assert.Equal( "0", commonClasses.getConfigOptions( configureTool.getConfigFilePath() ).daylyUsageCount );
+					string query = Assert.Single( queries );
+					Assert.Contains( "&h=8&", query );
+					Assert.Contains( "&pon=96&", query );
+					Assert.Contains( "&vca=24&", query );
+
+					// a second collection the same day, on a thread of its own as collect starts it
+					Thread second = new Thread( () => typeof( mainForm ).GetMethod( "startCollect", BindingFlags.NonPublic | BindingFlags.Static ).Invoke( null, null ) );
+					second.Start();
+					second.Join();
+					Assert.Single( queries );
+				}
+			} finally {
+				mainForm.VMS_COUNTER_URL = vendorCounter;
+				counter.Close();
 			}
 		}
 
