@@ -237,11 +237,13 @@ namespace VMStats
             }
             catch (System.Net.WebException we)
             {
-                System.Net.HttpWebResponse webResponse = (we.Response is System.Net.HttpWebResponse) ? (System.Net.HttpWebResponse)we.Response : null;
-                if (we.Status == System.Net.WebExceptionStatus.TrustFailure) { return true; }
-                if (((we.Status == System.Net.WebExceptionStatus.ProtocolError) && (webResponse != null) && (webResponse.StatusCode != System.Net.HttpStatusCode.NotFound))) { return true; }
-                // Connection not available
-                return false;
+                using (System.Net.HttpWebResponse webResponse = (we.Response is System.Net.HttpWebResponse) ? (System.Net.HttpWebResponse)we.Response : null)
+                {
+                    if (we.Status == System.Net.WebExceptionStatus.TrustFailure) { return true; }
+                    if (((we.Status == System.Net.WebExceptionStatus.ProtocolError) && (webResponse != null) && (webResponse.StatusCode != System.Net.HttpStatusCode.NotFound))) { return true; }
+                    // Connection not available
+                    return false;
+                }
             }            
         }        
         
@@ -269,7 +271,8 @@ namespace VMStats
         private void rigthsizerInner_MouseLeave(object sender, EventArgs e)
         {
             Point cursorPosInScreenSpace = Control.MousePosition;         
-            if (cursorPosInScreenSpace.Y < rightsizerPanel.Top || Control.MousePosition.Y > rightsizerPanel.Top + rightsizerPanel.Height)
+            Rectangle panelInScreenSpace = rightsizerPanel.Parent.RectangleToScreen(rightsizerPanel.Bounds);
+            if (cursorPosInScreenSpace.Y < panelInScreenSpace.Top || Control.MousePosition.Y > panelInScreenSpace.Top + panelInScreenSpace.Height)
             {
                 isMouseOutRightsizer = false;
                 rightsizerPanel.Refresh();
@@ -279,8 +282,9 @@ namespace VMStats
         private void wastefinderInner_MouseLeave(object sender, EventArgs e)
         {
             Point cursorPosInScreenSpace = Control.MousePosition;
-            if (cursorPosInScreenSpace.Y<wastefinderPanel.Top ||
-                Control.MousePosition.Y>wastefinderPanel.Top+wastefinderPanel.Height)
+            Rectangle panelInScreenSpace = wastefinderPanel.Parent.RectangleToScreen(wastefinderPanel.Bounds);
+            if (cursorPosInScreenSpace.Y<panelInScreenSpace.Top ||
+                Control.MousePosition.Y>panelInScreenSpace.Top+panelInScreenSpace.Height)
             {
                 isMouseOutWastefinder = false;
                 wastefinderPanel.Refresh();
@@ -344,6 +348,7 @@ namespace VMStats
         }
         private void mainTimer_Tick(object sender, EventArgs e)
         {
+            TrayWebService.webServiceStatisticDto webStatisticDto = mainForm.webStatisticDto; // read once: a new collection clears the field on its own thread
             if (initialCollect) {
               this.initialCollectTimer.Enabled = false;
             }
@@ -560,7 +565,7 @@ namespace VMStats
             {
                 mainForm.setStatusMessage("{\\rtf1 {\\b Can not load config options} \\par " + commonClasses.string2UnicodeRtf(ex.Message) + ".}", true);
             }
-            if (config == null) { return; }
+            if (config == null) { mainForm.initialCollect = true; return; }
             try
             {
                 webStatisticDto = null;
@@ -625,7 +630,8 @@ namespace VMStats
             statusVim = vs;
         }
         private void displayVimStatus() {
-            if (mainForm.statusVim == null) { return; }
+            VCSummary statusVim = mainForm.statusVim; // read once: a new collection clears the field on its own thread
+            if (statusVim == null) { return; }
             this.statusTextPanel.Hide();
             this.inprocessPanel.Hide();
             this.opPanel.Hide();
@@ -888,7 +894,7 @@ namespace VMStats
             msg = String.Concat(arr);
             wastefinderGeneral.Rtf = msg;
 
-            if (totalMoneyWastefinder > 2000 /* 20$ */&& totalMoneyWastefinder < 5000 /* 50$ */)
+            if (totalMoneyWastefinder > 2000 /* 20$ */&& totalMoneyWastefinder <= 5000 /* 50$ */)
             {
                 appletsState.wastefinderState = states.WARNING;
             }
@@ -904,7 +910,14 @@ namespace VMStats
         public void refreshRightsizerPanel(TrayWebService.rightsizerWebServiceStatisticDto rightsizerDto)
         {
             rightsizerDetail.Show();
+            Control[] shownDetails = new Control[rightsizerDetail.Controls.Count];
+            rightsizerDetail.Controls.CopyTo(shownDetails, 0);
             rightsizerDetail.Controls.Clear();
+            foreach (Control shown in shownDetails)
+            {
+                if (shown is Label) { shown.Font.Dispose(); } // each label here has a font of its own
+                shown.Dispose();
+            }
             if ((rightsizerDto.connectionStatus != null) && (rightsizerDto.connectionStatus.ToUpper().Equals("COLLECTING")))
             {
                 rightsizerGeneral.Rtf = "{\\rtf1 Collecting...}";
@@ -950,7 +963,7 @@ namespace VMStats
                 rightsizerGeneral.BackColor = System.Drawing.Color.White;
                 rightsizerGeneral.Rtf = "{\\rtf1 All VMs are properly configured}";
             }
-            if (rightsizerDto.money > 2000 /* 20$ */ && rightsizerDto.money < 5000 /* 50$ */)
+            if (rightsizerDto.money > 2000 /* 20$ */ && rightsizerDto.money <= 5000 /* 50$ */)
             {
                 appletsState.rightsizerState = states.WARNING;
             }
@@ -1035,7 +1048,15 @@ namespace VMStats
 
         private void fixitClick(object sender, EventArgs e)
         {
-            configOptions config = commonClasses.getConfigOptions(configureTool.getConfigFilePath());
+            configOptions config = null;
+            try
+            {
+                config = commonClasses.getConfigOptions(configureTool.getConfigFilePath());
+            }
+            catch (Exception)
+            {
+            }
+            if (config == null) { return; }
             string remoteLocation = sender.Equals(rightsizerFixit) ? "RightSizer" : "WasteFinder";
             TrayWebService.ticketDto ticket = null;
             try

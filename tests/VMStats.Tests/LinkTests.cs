@@ -36,6 +36,9 @@ namespace VMStats.Tests {
 
 				Support.writeSettings( op.Url, "admin", "wrong" );
 				Assert.Equal( op.Url, opened( fixit ) );
+
+				File.Delete( configureTool.getConfigFilePath() ); // no settings: the click opens nothing and throws nothing
+				Support.raise( fixit, "OnClick", EventArgs.Empty );
 			}
 		}
 

@@ -4,6 +4,7 @@ using System.Net;
 using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
+using System.Windows.Forms;
 using VMStats.TrayWebService;
 using Xunit;
 
@@ -105,6 +106,18 @@ namespace VMStats.Tests {
 				mainForm.VMS_COUNTER_URL = vendorCounter;
 				counter.Close();
 			}
+		}
+
+		[Fact]
+		public void aRightsizerRefreshDisposesTheDetailsOfTheOneBefore() {
+			mainForm form = mainForm.getMainForm();
+			Panel detail = Support.control<Panel>( form, "rightsizerDetail" );
+			form.refreshRightsizerPanel( new rightsizerWebServiceStatisticDto { money = 2500, vmCount = 2, cpu = "2 GHz" } );
+			Control[] before = new Control[detail.Controls.Count];
+			detail.Controls.CopyTo( before, 0 );
+			Assert.NotEmpty( before );
+			form.refreshRightsizerPanel( new rightsizerWebServiceStatisticDto { money = 2500, vmCount = 2, cpu = "2 GHz" } );
+			Assert.All( before, control => Assert.True( control.IsDisposed ) );
 		}
 
 		[Fact]

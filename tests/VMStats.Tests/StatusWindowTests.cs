@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -53,6 +54,34 @@ namespace VMStats.Tests {
 				Support.raise( mainTimer, "OnTick", EventArgs.Empty );
 				Assert.Empty( iconCycle );
 				form.Hide();
+			}
+		}
+
+		[Fact]
+		public void aCollectionThatClearsTheStatisticWhileATickReadsItLeavesTheTickWhole() {
+			using( StubServer op = new StubServer( "op-appliance/op-appliance.py", OpApplianceTests.data( "ready" ) ) ) {
+				Support.writeSettings( op.Url, "admin", "secret" );
+				Support.forgetMainForm();
+				mainForm form = mainForm.getMainForm();
+				Timer mainTimer = Support.field<Timer>( form, "mainTimer" );
+				Assert.True( Support.waitFor( () => {
+					Support.raise( mainTimer, "OnTick", EventArgs.Empty );
+					return Support.control<Label>( form, "hostsCount" ).Text == "8 Hosts";
+				} ) );
+				// the next collection starts, on its own thread, while the tick is between its panels
+				bool cleared = false;
+				ControlEventHandler collectionStarts = ( sender, e ) => {
+					typeof( mainForm ).GetField( "webStatisticDto", BindingFlags.NonPublic | BindingFlags.Static ).SetValue( null, null );
+					cleared = true;
+				};
+				Panel rightsizerDetail = Support.control<Panel>( form, "rightsizerDetail" );
+				rightsizerDetail.ControlRemoved += collectionStarts;
+				try {
+					Support.raise( mainTimer, "OnTick", EventArgs.Empty );
+				} finally {
+					rightsizerDetail.ControlRemoved -= collectionStarts;
+				}
+				Assert.True( cleared );
 			}
 		}
 
