@@ -103,7 +103,7 @@ namespace VMStats
                 System.IO.Directory.CreateDirectory(configureTool.getConfigFolder());
                 System.IO.FileStream file = new System.IO.FileStream(configureTool.getConfigFilePath(), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
                 file.SetLength(0);
-                serializer.Serialize((System.IO.Stream)file, config);
+                serializer.Serialize(file, config);
                 file.Close();
             }
         }
@@ -127,7 +127,7 @@ namespace VMStats
                         System.IO.Directory.CreateDirectory(configureTool.getConfigFolder());
                         System.IO.FileStream file = new System.IO.FileStream(configureTool.getConfigFilePath(), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
                         file.SetLength(0);
-                        serializer.Serialize((System.IO.Stream)file, config);
+                        serializer.Serialize(file, config);
                         file.Close();
                     }
                 }
@@ -237,7 +237,7 @@ namespace VMStats
             }
             catch (System.Net.WebException we)
             {
-                using (System.Net.HttpWebResponse webResponse = (we.Response is System.Net.HttpWebResponse) ? (System.Net.HttpWebResponse)we.Response : null)
+                using (System.Net.HttpWebResponse webResponse = we.Response as System.Net.HttpWebResponse)
                 {
                     if (we.Status == System.Net.WebExceptionStatus.TrustFailure) { return true; }
                     if (((we.Status == System.Net.WebExceptionStatus.ProtocolError) && (webResponse != null) && (webResponse.StatusCode != System.Net.HttpStatusCode.NotFound))) { return true; }
@@ -880,18 +880,12 @@ namespace VMStats
                 msg = msg + "} by recovering " + wastefinderDto.wastedStorage + " of wasted Storage resources \\par \\par";
             }
 
-            string[] arr = {msg, "{\\b ",
-            wastefinderDto.abandonedVMs == null ? "0" : wastefinderDto.abandonedVMs,
-            "} Abandoned VMs, {\\b ",
-            wastefinderDto.poweredOffVMs == null ? "0" : wastefinderDto.poweredOffVMs,
-            "} Powered Off VMs \\par {\\b ",
-            wastefinderDto.templates == null ? "0" : wastefinderDto.templates,
-            "} Templates, {\\b ",
-            wastefinderDto.snaphots == null ? "0" : wastefinderDto.snaphots,
-            "} Snapshots, {\\b ",
-            wastefinderDto.idleZombieVMs == null ? "0" : wastefinderDto.idleZombieVMs,
-            "} Zombie VMs}"};
-            msg = String.Concat(arr);
+            msg = msg + "{\\b " + (wastefinderDto.abandonedVMs == null ? "0" : wastefinderDto.abandonedVMs)
+                + "} Abandoned VMs, {\\b " + (wastefinderDto.poweredOffVMs == null ? "0" : wastefinderDto.poweredOffVMs)
+                + "} Powered Off VMs \\par {\\b " + (wastefinderDto.templates == null ? "0" : wastefinderDto.templates)
+                + "} Templates, {\\b " + (wastefinderDto.snaphots == null ? "0" : wastefinderDto.snaphots)
+                + "} Snapshots, {\\b " + (wastefinderDto.idleZombieVMs == null ? "0" : wastefinderDto.idleZombieVMs)
+                + "} Zombie VMs}";
             wastefinderGeneral.Rtf = msg;
 
             if (totalMoneyWastefinder > 2000 /* 20$ */&& totalMoneyWastefinder <= 5000 /* 50$ */)
@@ -935,7 +929,7 @@ namespace VMStats
                 {
                     msg += rightsizerDto.money;
                 }
-                 msg = msg + "} by adjusting of " + +rightsizerDto.vmCount + " VMs in Virtual Environment}";
+                 msg = msg + "} by adjusting of " + rightsizerDto.vmCount + " VMs in Virtual Environment}";
                 rightsizerGeneral.Rtf = msg;
                 // ticket 113695 - OP RTM - Updated Capacity Rightsizer resource figures
                 // calculation is removed: the number of recovered resurces for each kind
@@ -1004,7 +998,7 @@ namespace VMStats
                   pos = 0;
                   return;
                 }
-                notifyIconMainForm.Icon = iconList.ToArray()[pos];
+                notifyIconMainForm.Icon = iconList[pos];
                 if(++pos == iconList.Count)
                 {
                   pos = 0;
