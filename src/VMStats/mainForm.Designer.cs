@@ -35,9 +35,9 @@ namespace VMStats
         private short index = 1;
         private IndicatorState previousIndicators = new IndicatorState(); // feature #101776 Added "Worse Than Previous" Notifications to Tray
         //color of rightsizerPanel and wastefinderPanel, when mouse cursor is over it
-        public bool isMouseOutCapacity = false;
-        private bool isMouseOutWastefinder = false;
-        private bool isMouseOutRightsizer = false;
+        public bool isMouseOverCapacity = false;
+        private bool isMouseOverWastefinder = false;
+        private bool isMouseOverRightsizer = false;
         private static bool alreadyCollected = false;
         private static string statusText = "";
         private static string statusRtf = "";
@@ -274,7 +274,7 @@ namespace VMStats
             Rectangle panelInScreenSpace = rightsizerPanel.Parent.RectangleToScreen(rightsizerPanel.Bounds);
             if (cursorPosInScreenSpace.Y < panelInScreenSpace.Top || Control.MousePosition.Y > panelInScreenSpace.Top + panelInScreenSpace.Height)
             {
-                isMouseOutRightsizer = false;
+                isMouseOverRightsizer = false;
                 rightsizerPanel.Refresh();
             }
         }
@@ -286,7 +286,7 @@ namespace VMStats
             if (cursorPosInScreenSpace.Y<panelInScreenSpace.Top ||
                 Control.MousePosition.Y>panelInScreenSpace.Top+panelInScreenSpace.Height)
             {
-                isMouseOutWastefinder = false;
+                isMouseOverWastefinder = false;
                 wastefinderPanel.Refresh();
             }
         }
@@ -430,13 +430,13 @@ namespace VMStats
         }
         private void wastefinderPanel_MouseEnter(object sender, EventArgs e)
         {
-            isMouseOutWastefinder = true;
+            isMouseOverWastefinder = true;
             wastefinderPanel.Refresh();
         }
 
         private void wastefinderPanel_Paint(object sender, PaintEventArgs e)
         {
-            if (isMouseOutWastefinder)
+            if (isMouseOverWastefinder)
             {
                 commonClasses.drawAppBorder(e.Graphics, System.Drawing.Color.Green, wastefinderPanel);
             }
@@ -451,14 +451,14 @@ namespace VMStats
         {
             if (wastefinderPanel.GetChildAtPoint(wastefinderPanel.PointToClient(Control.MousePosition)) == null)
             {
-                isMouseOutWastefinder = false;
+                isMouseOverWastefinder = false;
                 wastefinderPanel.Refresh();
             }
         }
 
         private void rightsizerPanel_Paint(object sender, PaintEventArgs e)
         {
-            if (isMouseOutRightsizer)
+            if (isMouseOverRightsizer)
             {
                 commonClasses.drawAppBorder(e.Graphics, System.Drawing.Color.Green, rightsizerPanel);
             }
@@ -471,7 +471,7 @@ namespace VMStats
 
         private void rightsizerPanel_MouseEnter(object sender, EventArgs e)
         {
-            isMouseOutRightsizer = true;
+            isMouseOverRightsizer = true;
             rightsizerPanel.Refresh();
         }
 
@@ -479,7 +479,7 @@ namespace VMStats
         {
             if (rightsizerPanel.GetChildAtPoint(rightsizerPanel.PointToClient(Control.MousePosition)) == null)
             {
-                isMouseOutRightsizer = false;
+                isMouseOverRightsizer = false;
                 rightsizerPanel.Refresh();
             }
         }
