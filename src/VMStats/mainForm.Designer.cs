@@ -262,13 +262,13 @@ namespace VMStats
                 if (panel.Name == "rightsizerPanel")
                 {
                     innerControl.MouseEnter += new EventHandler(rightsizerPanel_MouseEnter);
-                    innerControl.MouseLeave += new EventHandler(rigthsizerInner_MouseLeave);
+                    innerControl.MouseLeave += new EventHandler(rightsizerInner_MouseLeave);
                 }
             }
         }
 
         // This is to fix issue on MouseLeave which does not always triggered for controls inside panels
-        private void rigthsizerInner_MouseLeave(object sender, EventArgs e)
+        private void rightsizerInner_MouseLeave(object sender, EventArgs e)
         {
             Point cursorPosInScreenSpace = Control.MousePosition;         
             Rectangle panelInScreenSpace = rightsizerPanel.Parent.RectangleToScreen(rightsizerPanel.Bounds);
@@ -705,8 +705,8 @@ namespace VMStats
             currIndicators.insufficientCpu = vs.InsufficientCpuVms == 0;
             currIndicators.insufficientMemory = vs.InsufficientMemoryVms == 0;
             currIndicators.insufficientStorage = vs.InsufficientStorageVms == 0;
-            currIndicators.grouthRemaining = vs.GrowthRemaining >= mainForm.collectionParams.GrowthCapacity;
-            currIndicators.vmsCanBeAdded = currIndicators.grouthRemaining;
+            currIndicators.growthRemaining = vs.GrowthRemaining >= mainForm.collectionParams.GrowthCapacity;
+            currIndicators.vmsCanBeAdded = currIndicators.growthRemaining;
 
             updateIndicatorImage(excessiveCpuImage, currIndicators.excessiveCpu);
             updateIndicatorImage(excessiveMemoryImage, currIndicators.excessiveMemory);
@@ -716,7 +716,7 @@ namespace VMStats
             updateIndicatorImage(insufficientMemoryImage, currIndicators.insufficientMemory);
             updateIndicatorImage(insufficientStorageImage, currIndicators.insufficientStorage);
             updateIndicatorImage(vmsMayBeAddedImage, currIndicators.vmsCanBeAdded);
-            updateIndicatorImage(growthRemainingImage, currIndicators.grouthRemaining);
+            updateIndicatorImage(growthRemainingImage, currIndicators.growthRemaining);
 
             excessiveCpu.Text = String.Format("{0} VMs with Excessive CPU", vs.ExcessiveCpuVms);
             excessiveMemory.Text = String.Format("{0} VMs with Excessive Memory", vs.ExcessiveMemoryVms);
@@ -765,7 +765,7 @@ namespace VMStats
             updateIndicatorImage(insufficientMemoryImage, currIndicators.insufficientMemory);
             updateIndicatorImage(insufficientStorageImage, currIndicators.insufficientStorage);
             updateIndicatorImage(vmsMayBeAddedImage, currIndicators.vmsCanBeAdded);
-            updateIndicatorImage(growthRemainingImage, currIndicators.grouthRemaining);
+            updateIndicatorImage(growthRemainingImage, currIndicators.growthRemaining);
 
             excessiveCpu.Text = String.Format("{0} VMs with Excessive CPU", 0);
             excessiveMemory.Text = String.Format("{0} VMs with Excessive Memory", 0);
@@ -813,8 +813,8 @@ namespace VMStats
             currIndicators.insufficientCpu = capacityViewDto == null || capacityViewDto.performanceProblems.vmsWithInsufficientCPU == 0;
             currIndicators.insufficientMemory = capacityViewDto == null || capacityViewDto.performanceProblems.vmsWithInsufficientMemory == 0;
             currIndicators.insufficientStorage = capacityViewDto == null || capacityViewDto.performanceProblems.vmsWithInsufficientStorage == 0;
-            currIndicators.grouthRemaining = capacityViewDto == null || capacityViewDto.availableCapacity.growthRemaining * 100 >= mainForm.collectionParams.GrowthCapacity;
-            currIndicators.vmsCanBeAdded = currIndicators.grouthRemaining;
+            currIndicators.growthRemaining = capacityViewDto == null || capacityViewDto.availableCapacity.growthRemaining * 100 >= mainForm.collectionParams.GrowthCapacity;
+            currIndicators.vmsCanBeAdded = currIndicators.growthRemaining;
 
             updateIndicatorImage(excessiveCpuImage, currIndicators.excessiveCpu);
             updateIndicatorImage(excessiveMemoryImage, currIndicators.excessiveMemory);
@@ -824,7 +824,7 @@ namespace VMStats
             updateIndicatorImage(insufficientMemoryImage, currIndicators.insufficientMemory);
             updateIndicatorImage(insufficientStorageImage, currIndicators.insufficientStorage);
             updateIndicatorImage(vmsMayBeAddedImage, currIndicators.vmsCanBeAdded);
-            updateIndicatorImage(growthRemainingImage, currIndicators.grouthRemaining);
+            updateIndicatorImage(growthRemainingImage, currIndicators.growthRemaining);
 
             if (capacityViewDto != null)
             {
@@ -945,9 +945,9 @@ namespace VMStats
                     rightsizerDetail.Controls.Add(lr1);
                     int left = lr1.Left + lr1.Width;
                     int top = lr1.Top;
-                    left = mainForm.addResourseValue(rightsizerDetail, rightsizerDto.cpu==null?"0 GHz":rightsizerDto.cpu, resources.btl_cpu, left, top);
-                    left = mainForm.addResourseValue(rightsizerDetail, rightsizerDto.mem == null ? "0 GB" : rightsizerDto.mem, resources.btl_mem, left, top);
-                    left = mainForm.addResourseValue(rightsizerDetail, rightsizerDto.ds == null ? "0 GB" : rightsizerDto.ds, resources.btl_ds, left, top);
+                    left = mainForm.addResourceValue(rightsizerDetail, rightsizerDto.cpu==null?"0 GHz":rightsizerDto.cpu, resources.btl_cpu, left, top);
+                    left = mainForm.addResourceValue(rightsizerDetail, rightsizerDto.mem == null ? "0 GB" : rightsizerDto.mem, resources.btl_mem, left, top);
+                    left = mainForm.addResourceValue(rightsizerDetail, rightsizerDto.ds == null ? "0 GB" : rightsizerDto.ds, resources.btl_ds, left, top);
                 }
             }
             else
@@ -970,7 +970,7 @@ namespace VMStats
                 appletsState.rightsizerState = states.NORMAL;
             }
         }
-        private static int addResourseValue(Panel panel, string value, System.Drawing.Image image, int x, int y) {
+        private static int addResourceValue(Panel panel, string value, System.Drawing.Image image, int x, int y) {
             PictureBox pb = new PictureBox();
             pb.Image = image;
             pb.Top = y;
@@ -2554,12 +2554,12 @@ namespace VMStats
             public bool excessiveMemory = true;
             public bool excessiveStorage = true;
             public bool vmsCanBeAdded = true;
-            public bool grouthRemaining = true;
+            public bool growthRemaining = true;
             public bool worseThanPrevious = false;
             public IndicatorState() {
                 insufficientCpu = insufficientMemory = insufficientStorage =
                 highLatency = excessiveCpu = excessiveMemory = excessiveStorage =
-                vmsCanBeAdded = grouthRemaining = true;
+                vmsCanBeAdded = growthRemaining = true;
                 worseThanPrevious = false;
             }
             public bool wasBetter(IndicatorState than) {
@@ -2571,7 +2571,7 @@ namespace VMStats
                      (excessiveMemory && !than.excessiveMemory) ||
                      (excessiveStorage && !than.excessiveStorage) ||
                      (vmsCanBeAdded && !than.vmsCanBeAdded) ||
-                     (grouthRemaining && !than.grouthRemaining)
+                     (growthRemaining && !than.growthRemaining)
                 ) {
                     return true;
                 }
